@@ -2813,6 +2813,14 @@ savedOpacity = 100;
                             ChangeEditTextWindowPropertiesWithoutReflectingBack();
                     }
                 }
+                else if (command.ToUpper().Equals("EDIT TEXT PROPERTIES HIDE"))
+                {
+                    //Hide the edit text window when it exists and has not been closed
+                    if ((editTextProperties != null) && (editTextPropertiesHhwndSource != null) && (editTextPropertiesHhwndSource.IsDisposed == false))
+                    {
+                        editTextProperties.Visibility = Visibility.Hidden;
+                    }
+                }
             }
             catch (System.Exception ex)
             {
