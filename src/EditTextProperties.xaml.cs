@@ -24,9 +24,11 @@ namespace AppObjectsAndFunctions
 
             this.Owner = ownerWindow;
 
+            // Each family is made again from its name, as the element makes its own, so that the
+            // element's family can be found in the list.
             foreach (FontFamily fontFamily in Fonts.SystemFontFamilies)
             {
-                this.cmbFontFamily.Items.Add(fontFamily);
+                this.cmbFontFamily.Items.Add(new FontFamily(fontFamily.Source));
             }
 
             foreach (PropertyInfo fontStretch in typeof(FontStretches).GetProperties(BindingFlags.Public | BindingFlags.Static))

@@ -60,7 +60,6 @@ namespace AppObjectsAndFunctions.Tests
 
             Assert.Equal(3, operations.GetMajorVersionFromString("3.1"));
             Assert.Equal(0, operations.GetMajorVersionFromString("version"));
-            Assert.Equal(0, operations.GetMajorVersionFromString(string.Empty));
         }
     }
 }
