@@ -502,7 +502,7 @@ namespace AppObjectsAndFunctions
 
         public static string ERROR_GUI_COULD_NOT_CREATE_TEXT_FILE_TEXT = "Could not create text file!";
 
-        public static int ERROR_GUI_COULD_NOT_APPEND_TO_TEXT_FILE = 154;
+        public static int ERROR_GUI_COULD_NOT_APPEND_TO_TEXT_FILE = 159;
 
         public static string ERROR_GUI_COULD_NOT_APPEND_TO_TEXT_FILE_DETAILS = "There was an issue trying to append content to the text file!";
 
@@ -1034,7 +1034,7 @@ namespace AppObjectsAndFunctions
         /// </summary>
         public static string ERROR_GUI_COULD_NOT_FIND_ASSOCIATIONSTXT_ALPHABET_DEFINITION_FILE_TEXT = "Could not find associations.txt custom alphabet associations file. This file is not mandatory! This happens for custom alphabet: ";
 
-        public static int ERROR_GUI_CUSTOMALPHABET1_ALPHABET_DOES_NOT_EXIST = 301;
+        public static int ERROR_GUI_CUSTOMALPHABET1_ALPHABET_DOES_NOT_EXIST = 306;
 
         /// <summary>
         /// CustomAlphabet1 is the default alphabet folder. This message reports that it is absent.

@@ -1410,13 +1410,14 @@ savedOpacity = 100;
             { 
                 newControl = AddThisUserControlInMiddleOfScreen(this, canvasFromForm_WhereToAddThis, _isBackground, soundPath, soundPathMouseEnter, soundPathMouseLeave, soundPathResources, soundPathMouseEnterResources, soundPathMouseLeaveResources, imagePath, imagePathResources, (int)this.Width, (int)this.Height);
 
-                // Duplicates Image Source
-                newControl.image1.Source = image1.Source.Clone();
-                newControl.savedOpacity = savedOpacity;
-                newControl.ApplySavedOpacity();
-
                 if (newControl != null)
                 {
+                    // Duplicates Image Source, a text-only or path element has none
+                    if (image1.Source != null)
+                        newControl.image1.Source = image1.Source.Clone();
+                    newControl.savedOpacity = savedOpacity;
+                    newControl.ApplySavedOpacity();
+
                     Canvas.SetLeft(newControl, Canvas.GetLeft(this) + 20);
                     Canvas.SetTop(newControl, Canvas.GetTop(this) + 20);
                     newControl.UpdateDependencies();
@@ -2461,7 +2462,7 @@ savedOpacity = 100;
                 ucDraggableAdded.image1.Visibility = ucDraggableToAdd.image1.Visibility;
                 if (ucDraggableToAdd.ucDraggablePath.Data != null)
                 {
-                    ucDraggableAdded.ucDraggablePath.Visibility = ucDraggableToAdd.Visibility;
+                    ucDraggableAdded.ucDraggablePath.Visibility = ucDraggableToAdd.ucDraggablePath.Visibility;
                     ucDraggableAdded.ucDraggablePath.Fill = ucDraggableToAdd.ucDraggablePath.Fill;
                     ucDraggableAdded.ucDraggablePath.Data = ucDraggableToAdd.ucDraggablePath.Data.Clone();
                 }
@@ -2633,7 +2634,12 @@ savedOpacity = 100;
                                 canvasFromForm_WhereToAddThis.Children.Remove(ucToDelete.CoordinatesImageControl);                            
 
                             if (ucToDelete.CopyControl != null)
+                            {
+                                // The copy's own coordinates label sits on the canvas too
+                                if (ucToDelete.CopyControl.CoordinatesImageControl != null)
+                                    canvasFromForm_WhereToAddThis.Children.Remove(ucToDelete.CopyControl.CoordinatesImageControl);
 						        canvasFromForm_WhereToAddThis.Children.Remove(ucToDelete.CopyControl);
+                            }
                                                         
                             //Delete given element
                             canvasFromForm_WhereToAddThis.Children.Remove(ucToDelete);
@@ -3497,6 +3503,7 @@ savedOpacity = 100;
                 {
                     System.Drawing.Bitmap bitmapFromMediaBitmapSource = bitmapOps.GetBitmapFromBitmapSource((BitmapSource)image1.Source);
                     System.Drawing.Bitmap bitmapTmp = bitmapFromMediaBitmapSource.Clone(new System.Drawing.Rectangle(0, 0, bitmapFromMediaBitmapSource.Width, bitmapFromMediaBitmapSource.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                    bitmapFromMediaBitmapSource.Dispose();
 
                     // The alpha map is taken from the 32-bit ARGB clone, so the replacement works
                     // on a known pixel format.
@@ -3506,6 +3513,11 @@ savedOpacity = 100;
                     if (bitmapFromMediaBitmapSource != null)
                     {
                         pictureBoxWithWaterEffectControl.ImageBitmap = bitmapTmp;
+
+                        // The bitmap handed to the ripple control by the previous toggle is released
+                        if (bitmapForWaterEffect != null)
+                            bitmapForWaterEffect.Dispose();
+                        bitmapForWaterEffect = bitmapTmp;
                     }
 
                     windowsFormsHostForPictureBox.Width = this.ActualWidth;
