@@ -1261,38 +1261,38 @@ savedOpacity = 100;
         public void SetZIndexBackIfNecessary()
         {
             //Fix the ZIndex of the Background Queue
-            int currentZIndexForNormalQueue = 0;
+            int currentZIndexForBackgroundQueue = 0;
             foreach (ucDraggableForApps ucDraggableTmp in AppCurrentContext.GetInstance().BackgroundQueue)
             {
-                currentZIndexForNormalQueue = currentZIndexForNormalQueue - 1000;
-                Panel.SetZIndex(ucDraggableTmp, currentZIndexForNormalQueue);
-
-                if (ucDraggableTmp.CopyControl != null)
-                { 
-                    Panel.SetZIndex(ucDraggableTmp.CopyControl, currentZIndexForNormalQueue);
-                }
-
-                if (ucDraggableTmp.coordinatesImageControl != null)
-                {
-                    Panel.SetZIndex(ucDraggableTmp.coordinatesImageControl, currentZIndexForNormalQueue);
-                }
-            }
-
-            //Fix the ZIndex of the Normal Queue
-            int currentZIndexForBackgroundQueue = 0;
-            foreach (ucDraggableForApps ucDraggableTmp in AppCurrentContext.GetInstance().NormalImageQueue)
-            {
-                currentZIndexForBackgroundQueue = currentZIndexForBackgroundQueue + 1000;
+                currentZIndexForBackgroundQueue = currentZIndexForBackgroundQueue - 1000;
                 Panel.SetZIndex(ucDraggableTmp, currentZIndexForBackgroundQueue);
 
                 if (ucDraggableTmp.CopyControl != null)
-                {
+                { 
                     Panel.SetZIndex(ucDraggableTmp.CopyControl, currentZIndexForBackgroundQueue);
                 }
 
                 if (ucDraggableTmp.coordinatesImageControl != null)
                 {
                     Panel.SetZIndex(ucDraggableTmp.coordinatesImageControl, currentZIndexForBackgroundQueue);
+                }
+            }
+
+            //Fix the ZIndex of the Normal Queue
+            int currentZIndexForNormalQueue = 0;
+            foreach (ucDraggableForApps ucDraggableTmp in AppCurrentContext.GetInstance().NormalImageQueue)
+            {
+                currentZIndexForNormalQueue = currentZIndexForNormalQueue + 1000;
+                Panel.SetZIndex(ucDraggableTmp, currentZIndexForNormalQueue);
+
+                if (ucDraggableTmp.CopyControl != null)
+                {
+                    Panel.SetZIndex(ucDraggableTmp.CopyControl, currentZIndexForNormalQueue);
+                }
+
+                if (ucDraggableTmp.coordinatesImageControl != null)
+                {
+                    Panel.SetZIndex(ucDraggableTmp.coordinatesImageControl, currentZIndexForNormalQueue);
                 }
             }
         }
@@ -1631,20 +1631,20 @@ savedOpacity = 100;
             AppCurrentContext.GetInstance().BackgroundQueue.Add(this);
 
             //Fix the ZIndex of the Background Queue
-            int currentZIndexForNormalQueue = 0;
+            int currentZIndexForBackgroundQueue = 0;
             foreach (ucDraggableForApps ucDraggableTmp in AppCurrentContext.GetInstance().BackgroundQueue)
             {
-                currentZIndexForNormalQueue = currentZIndexForNormalQueue - 100;
-                Panel.SetZIndex(ucDraggableTmp, currentZIndexForNormalQueue);
+                currentZIndexForBackgroundQueue = currentZIndexForBackgroundQueue - 100;
+                Panel.SetZIndex(ucDraggableTmp, currentZIndexForBackgroundQueue);
 
                 if (ucDraggableTmp.copyControl != null)
                 {
-                    Panel.SetZIndex(ucDraggableTmp.copyControl, currentZIndexForNormalQueue);
+                    Panel.SetZIndex(ucDraggableTmp.copyControl, currentZIndexForBackgroundQueue);
                 }
 
                 if (ucDraggableTmp.coordinatesImageControl != null)
                 {
-                    Panel.SetZIndex(ucDraggableTmp.coordinatesImageControl, currentZIndexForNormalQueue);
+                    Panel.SetZIndex(ucDraggableTmp.coordinatesImageControl, currentZIndexForBackgroundQueue);
                 }
 
                 if (ucDraggableTmp.coordinatesImageControl != null)
@@ -1693,21 +1693,21 @@ savedOpacity = 100;
             this.UpdateLayout(); 
 
             //Fix the ZIndex of the Normal Queue
-            int currentZIndexForBackgroundQueue = 0;
+            int currentZIndexForNormalQueue = 0;
 
             foreach (ucDraggableForApps ucDraggableTmp in AppCurrentContext.GetInstance().NormalImageQueue)
             {
-                currentZIndexForBackgroundQueue = currentZIndexForBackgroundQueue + 100;
-                Panel.SetZIndex(ucDraggableTmp, currentZIndexForBackgroundQueue);
+                currentZIndexForNormalQueue = currentZIndexForNormalQueue + 100;
+                Panel.SetZIndex(ucDraggableTmp, currentZIndexForNormalQueue);
 
                 if (ucDraggableTmp.copyControl != null)
                 {
-                    Panel.SetZIndex(ucDraggableTmp.copyControl, currentZIndexForBackgroundQueue);
+                    Panel.SetZIndex(ucDraggableTmp.copyControl, currentZIndexForNormalQueue);
                 }
 
                 if (ucDraggableTmp.coordinatesImageControl != null)
                 {
-                    Panel.SetZIndex(ucDraggableTmp.coordinatesImageControl, currentZIndexForBackgroundQueue);
+                    Panel.SetZIndex(ucDraggableTmp.coordinatesImageControl, currentZIndexForNormalQueue);
                 }
 
                 if (ucDraggableTmp.coordinatesImageControl != null)
@@ -2087,13 +2087,13 @@ savedOpacity = 100;
             {
                 if (this.image1.Source != null)
                 {
-                    System.Drawing.Bitmap bitmapToRotateHorizontally = bitmapOps.GetBitmapFromImageSource(this.image1.Source);
-                    bitmapToRotateHorizontally = AppBitmapOperations.GetBitmapInARGBArray(bitmapToRotateHorizontally, 2);
+                    System.Drawing.Bitmap bitmapToRotateVertically = bitmapOps.GetBitmapFromImageSource(this.image1.Source);
+                    bitmapToRotateVertically = AppBitmapOperations.GetBitmapInARGBArray(bitmapToRotateVertically, 2);
                     if (image1.Source is BitmapImage)
                         { bitmapOps.DisposeBitmapImage((BitmapImage)image1.Source); }
 
-                    image1.Source = bitmapOps.GetBitmapImageFromBitmap(bitmapToRotateHorizontally);
-                    bitmapToRotateHorizontally.Dispose();
+                    image1.Source = bitmapOps.GetBitmapImageFromBitmap(bitmapToRotateVertically);
+                    bitmapToRotateVertically.Dispose();
                 }
             }
             catch (System.Exception ex)
@@ -2109,13 +2109,13 @@ savedOpacity = 100;
             {
                 if (this.image1.Source != null)
                 {
-                    System.Drawing.Bitmap bitmapToRotateHorizontally = bitmapOps.GetBitmapFromImageSource(this.image1.Source);
-                    bitmapToRotateHorizontally = AppBitmapOperations.GetBitmapInARGBArray(bitmapToRotateHorizontally, 3);
+                    System.Drawing.Bitmap bitmapToRotateHorizontallyAndVertically = bitmapOps.GetBitmapFromImageSource(this.image1.Source);
+                    bitmapToRotateHorizontallyAndVertically = AppBitmapOperations.GetBitmapInARGBArray(bitmapToRotateHorizontallyAndVertically, 3);
                     if (image1.Source is BitmapImage)
                         { bitmapOps.DisposeBitmapImage((BitmapImage)image1.Source); }
 
-                    image1.Source = bitmapOps.GetBitmapImageFromBitmap(bitmapToRotateHorizontally);
-                    bitmapToRotateHorizontally.Dispose();
+                    image1.Source = bitmapOps.GetBitmapImageFromBitmap(bitmapToRotateHorizontallyAndVertically);
+                    bitmapToRotateHorizontallyAndVertically.Dispose();
                 }
             }
             catch (System.Exception ex)
@@ -2579,14 +2579,14 @@ savedOpacity = 100;
         /// example, on an 800 x 600 canvas a 100 x 100 element goes to Left 350 and Top 100. Any
         /// failure returns null.
         /// </summary>
-        public ucDraggableForApps AddThisUserControlInMiddleOfScreen(ucDraggableForApps drabbleControlToAdd, System.Windows.Controls.Canvas canvasWhereToAdd, bool isBackground, string soundPath, string soundPathMouseEnter, string soundPathMouseLeave, string soundPathResources, string soundPathMouseEnterResources, string soundPathMouseLeaveResources, string imagePath, string imagePathResources, int ucWidth, int ucHeight)
+        public ucDraggableForApps AddThisUserControlInMiddleOfScreen(ucDraggableForApps draggableControlToAdd, System.Windows.Controls.Canvas canvasWhereToAdd, bool isBackground, string soundPath, string soundPathMouseEnter, string soundPathMouseLeave, string soundPathResources, string soundPathMouseEnterResources, string soundPathMouseLeaveResources, string imagePath, string imagePathResources, int ucWidth, int ucHeight)
         {
             ucDraggableForApps ret = null;
 
             try
             {
                 //Duplicate it
-                ret = AddThisUserControl(drabbleControlToAdd, canvasWhereToAdd, isBackground, soundPath, soundPathMouseEnter, soundPathMouseLeave, soundPathResources, soundPathMouseEnterResources, soundPathMouseLeaveResources, imagePath, imagePathResources, ucWidth, ucHeight, ((System.Windows.Controls.Canvas)this.Parent).ActualHeight / 2 - ucHeight / 2 - 150, ((System.Windows.Controls.Canvas)this.Parent).ActualWidth / 2 - ucWidth / 2, null ,false);
+                ret = AddThisUserControl(draggableControlToAdd, canvasWhereToAdd, isBackground, soundPath, soundPathMouseEnter, soundPathMouseLeave, soundPathResources, soundPathMouseEnterResources, soundPathMouseLeaveResources, imagePath, imagePathResources, ucWidth, ucHeight, ((System.Windows.Controls.Canvas)this.Parent).ActualHeight / 2 - ucHeight / 2 - 150, ((System.Windows.Controls.Canvas)this.Parent).ActualWidth / 2 - ucWidth / 2, null ,false);
             }
             catch { }
 
@@ -2960,8 +2960,8 @@ savedOpacity = 100;
         {
             try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.Sepia, image1.Source, null);
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.Sepia, image1.Source, null);
                 if (bitmapTmp != null)
                 {                    
                     if (image1.Source is BitmapImage)
@@ -2981,11 +2981,11 @@ savedOpacity = 100;
         {
             try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
                 AppFilterContainerObject AppFilterContainerObjectTmp = new AppFilterContainerObject();
                 // Every colour channel is set to this value: 0 for black and 128 for mid grey.
                 AppFilterContainerObjectTmp.Property1 = 0; //It begins at this value
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.SET_SPECIFIED_CHANNEL_WITH_SPECIFIED_VALUE.AllColorChannels, image1.Source, AppFilterContainerObjectTmp);
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.SET_SPECIFIED_CHANNEL_WITH_SPECIFIED_VALUE.AllColorChannels, image1.Source, AppFilterContainerObjectTmp);
                 if (bitmapTmp != null)
                 {                    
                     if (image1.Source is BitmapImage)
@@ -3005,10 +3005,10 @@ savedOpacity = 100;
         {
             try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
                 AppFilterContainerObject AppFilterContainerObjectTmp = new AppFilterContainerObject();
                 AppFilterContainerObjectTmp.Property1 = 128; //It begins at this value
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.SET_SPECIFIED_CHANNEL_WITH_SPECIFIED_VALUE.AllColorChannels, image1.Source, AppFilterContainerObjectTmp);
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.SET_SPECIFIED_CHANNEL_WITH_SPECIFIED_VALUE.AllColorChannels, image1.Source, AppFilterContainerObjectTmp);
                 if (bitmapTmp != null)
                 {                    
                     if (image1.Source is BitmapImage)
@@ -3028,21 +3028,21 @@ savedOpacity = 100;
         /// The three weights of this luma set add up to 1; the result of the first filter is then
         /// inverted.
         /// </summary>
-        private void quicFilterSobelAndInvertBT709_Click(object sender, RoutedEventArgs e)
+        private void quickFilterSobelAndInvertBT709_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
                 AppFilterContainerObject AppFilterContainerObjectTmp1 = new AppFilterContainerObject();
                 AppFilterContainerObjectTmp1.Property1 = 0.2125; //It begins at this value BT709
                 AppFilterContainerObjectTmp1.Property2 = 0.7154; //It begins at this value BT709
                 AppFilterContainerObjectTmp1.Property3 = 0.0721; //It begins at this value BT709
                 AppFilterContainerObjectTmp1.Property4 = true; //It begins at this value BT709
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GetImageIntoStringComparisonASCII, image1.Source , AppFilterContainerObjectTmp1);
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GetImageIntoStringComparisonASCII, image1.Source , AppFilterContainerObjectTmp1);
                 if (bitmapTmp != null)
                 {
                     //Invert the colors of the result of the first filter
-                    bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertColors, bitmapTmp, null);
+                    bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertColors, bitmapTmp, null);
                     if (bitmapTmp != null)
                     {                        
                         if (image1.Source is BitmapImage)
@@ -3063,17 +3063,17 @@ savedOpacity = 100;
         {
             try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
                 AppFilterContainerObject AppFilterContainerObjectTmp1 = new AppFilterContainerObject();
                 AppFilterContainerObjectTmp1.Property1 = 0.500; //It begins at this value RMY
                 AppFilterContainerObjectTmp1.Property2 = 0.419; //It begins at this value RMY
                 AppFilterContainerObjectTmp1.Property3 = 0.081; //It begins at this value RMY
                 AppFilterContainerObjectTmp1.Property4 = true; //It begins at this value RMY
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GetImageIntoStringComparisonASCII, image1.Source, AppFilterContainerObjectTmp1);
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GetImageIntoStringComparisonASCII, image1.Source, AppFilterContainerObjectTmp1);
                 if (bitmapTmp != null)
                 {
                     //Invert the colors of the result of the first filter
-                    bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertColors, bitmapTmp, null);
+                    bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertColors, bitmapTmp, null);
                     if (bitmapTmp != null)
                     {                        
                         if (image1.Source is BitmapImage)
@@ -3094,17 +3094,17 @@ savedOpacity = 100;
         {
            try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
                 AppFilterContainerObject AppFilterContainerObjectTmp1 = new AppFilterContainerObject();
                 AppFilterContainerObjectTmp1.Property1 = 0.299; //It begins at this value Y
                 AppFilterContainerObjectTmp1.Property2 = 0.587; //It begins at this value Y
                 AppFilterContainerObjectTmp1.Property3 = 0.114; //It begins at this value Y
                 AppFilterContainerObjectTmp1.Property4 = true; //It begins at this value Y
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GetImageIntoStringComparisonASCII, image1.Source, AppFilterContainerObjectTmp1);
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GetImageIntoStringComparisonASCII, image1.Source, AppFilterContainerObjectTmp1);
                 if (bitmapTmp != null)
                 {
                     //Invert the colors of the result of the first filter
-                    bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertColors, bitmapTmp, null);
+                    bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertColors, bitmapTmp, null);
                     if (bitmapTmp != null)
                     {                        
                         if (image1.Source is BitmapImage)
@@ -3133,8 +3133,8 @@ savedOpacity = 100;
                 ImageSource imageSourceBeforeBeingChanged = this.image1.Source;
                 BitmapImage bitmapImageSourceBeforeBeingChanged = (BitmapImage)imageSourceBeforeBeingChanged;
                 ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS filterFromEnum = ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertTransparency;
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall2 = new AppScratchpadFilters();
-                this.image1.Source = FilterInterfaceForOtherProjectsToCall2.FilterImage(filterFromEnum, this.image1.Source, AppFilterContainerObjectTmp);
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
+                this.image1.Source = scratchpadFilters.FilterImage(filterFromEnum, this.image1.Source, AppFilterContainerObjectTmp);
                 bitmapOps.CheckIfImageSourceIsBitmapImageAndIfItIsDisposeIt(imageSourceBeforeBeingChanged);
                 bitmapOps.DisposeBitmapImage(bitmapImageSourceBeforeBeingChanged);
             }
@@ -3149,8 +3149,8 @@ savedOpacity = 100;
         {
             try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GrayScaleBT709, image1.Source, null);
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GrayScaleBT709, image1.Source, null);
                 if (bitmapTmp != null)
                 {                    
                     if (image1.Source is BitmapImage)
@@ -3170,8 +3170,8 @@ savedOpacity = 100;
         {
             try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GrayScaleRMY, image1.Source, null);
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GrayScaleRMY, image1.Source, null);
                 if (bitmapTmp != null)
                 {                    
                     if (image1.Source is BitmapImage)
@@ -3191,8 +3191,8 @@ savedOpacity = 100;
         {
             try
             {
-                AppScratchpadFilters FilterInterfaceForOtherProjectsToCall = new AppScratchpadFilters();
-                BitmapImage bitmapTmp = FilterInterfaceForOtherProjectsToCall.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GrayScaleY, image1.Source, null);
+                AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
+                BitmapImage bitmapTmp = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.GrayScaleY, image1.Source, null);
                 if (bitmapTmp != null)
                 {                    
                     if (image1.Source is BitmapImage)
