@@ -338,7 +338,7 @@ savedOpacity = 100;
         {
             if (referenceToMainWindow != null)
             {
-                referenceToMainWindow.SetLastUcClickedFromUcDraggableForApps((ucDraggableForApps)this);
+                referenceToMainWindow.SetLastUcClickedFromUcDraggableForApps(this);
             }
         }
 
@@ -437,8 +437,7 @@ savedOpacity = 100;
 
                                         //Update UI according to this new file / image that was just copied
                                         AppTools tools = new AppTools();
-                                        BitmapSource bitmapSourceTmp = tools.GetImageFromDisk(dest_file, 0, true);
-                                        newDraggable.image1.Source = bitmapSourceTmp;
+                                        newDraggable.image1.Source = tools.GetImageFromDisk(dest_file, 0, true);
                                     }
                                     catch (Exception ex)
                                     {
@@ -512,12 +511,11 @@ savedOpacity = 100;
         public int GetHighestZIndex(System.Windows.Controls.Canvas parentCanvas)
         {
             int ret = int.MinValue;
-            System.Windows.Controls.Canvas canvasTmp = parentCanvas;
             int zIndexTmp = int.MinValue;
 
-            if (canvasTmp != null)
+            if (parentCanvas != null)
             {
-                foreach (UIElement e in canvasTmp.Children)
+                foreach (UIElement e in parentCanvas.Children)
                 {
                     if (e is ucDraggableForApps || e is System.Windows.Shapes.Shape)
                     {
@@ -544,12 +542,11 @@ savedOpacity = 100;
         public int GetLowestZIndex(System.Windows.Controls.Canvas parentCanvas)
         {
             int ret = Int32.MaxValue;
-            System.Windows.Controls.Canvas canvasTmp = parentCanvas;
             int zIndexTmp = Int32.MaxValue;
 
-            if (canvasTmp != null)
+            if (parentCanvas != null)
             {
-                foreach (UIElement e in canvasTmp.Children)
+                foreach (UIElement e in parentCanvas.Children)
                 {
                     if (e is ucDraggableForApps || e is System.Windows.Shapes.Shape)
                     {
@@ -655,7 +652,7 @@ savedOpacity = 100;
             {
                 // After a load failure the message is shown and a full collection is forced twice,
                 // with finalizers in between, to release any half-built bitmaps.
-                System.Windows.MessageBox.Show(ex.Message.ToString());
+                System.Windows.MessageBox.Show(ex.Message);
                 try
                 {
                     GC.Collect(GC.MaxGeneration, GCCollectionMode.Forced);
@@ -1139,10 +1136,7 @@ savedOpacity = 100;
                         // The label is 25 pixels high, so this places it just above the element.
                         // Its image is rebuilt on every call, which happens on every move step.
                         Canvas.SetTop(coordinatesImageControl, Canvas.GetTop(this) - 25);
-                        string widthText, heightText;
-                        widthText = this.Width.ToString();
-                        heightText = this.Height.ToString();
-                        coordinatesImageControl.Source = bitmapOps.CreateCoordinatesBitmapImage((int)(coordinatesImageControl.Width), (int)(coordinatesImageControl.Height), (int)(Canvas.GetLeft(coordinatesImageControl)), (int)(Canvas.GetTop(coordinatesImageControl)), widthText, heightText);
+                        coordinatesImageControl.Source = bitmapOps.CreateCoordinatesBitmapImage((int)(coordinatesImageControl.Width), (int)(coordinatesImageControl.Height), (int)(Canvas.GetLeft(coordinatesImageControl)), (int)(Canvas.GetTop(coordinatesImageControl)), this.Width.ToString(), this.Height.ToString());
                     }
                     else
                     {
@@ -1778,7 +1772,7 @@ savedOpacity = 100;
         /// </summary>
         public void ApplySavedOpacity()
         {
-            this.Opacity = ((double)savedOpacity) / 100; ;
+            this.Opacity = ((double)savedOpacity) / 100;
         }
 
         public ImageSource CopyOfImageSource
@@ -2658,15 +2652,13 @@ savedOpacity = 100;
                             //Dispose of resources
                             if (ucToDelete.image1.Source != null && ucToDelete.image1.Source is BitmapImage)
                             {
-                                BitmapImage bitmapBeforeDestruction = (ucToDelete.image1.Source as BitmapImage);
-                                bitmapOps.DisposeBitmapImage(bitmapBeforeDestruction);
+                                bitmapOps.DisposeBitmapImage((BitmapImage)ucToDelete.image1.Source);
                             }
 
                             //Dispose of resources for its associated control
                             if (ucToDelete.CopyOfImageSource != null && ucToDelete.CopyOfImageSource is BitmapImage)
                             {
-                                BitmapImage bitmapBeforeDestructionCopyOfImageSource = (ucToDelete.CopyOfImageSource as BitmapImage);
-                                bitmapOps.DisposeBitmapImage(bitmapBeforeDestructionCopyOfImageSource);
+                                bitmapOps.DisposeBitmapImage((BitmapImage)ucToDelete.CopyOfImageSource);
                             }
                         }
                     }
@@ -3132,9 +3124,8 @@ savedOpacity = 100;
                 AppFilterContainerObject AppFilterContainerObjectTmp = new AppFilterContainerObject();
                 ImageSource imageSourceBeforeBeingChanged = this.image1.Source;
                 BitmapImage bitmapImageSourceBeforeBeingChanged = (BitmapImage)imageSourceBeforeBeingChanged;
-                ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS filterFromEnum = ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertTransparency;
                 AppScratchpadFilters scratchpadFilters = new AppScratchpadFilters();
-                this.image1.Source = scratchpadFilters.FilterImage(filterFromEnum, this.image1.Source, AppFilterContainerObjectTmp);
+                this.image1.Source = scratchpadFilters.FilterImage(ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.InvertTransparency, this.image1.Source, AppFilterContainerObjectTmp);
                 bitmapOps.CheckIfImageSourceIsBitmapImageAndIfItIsDisposeIt(imageSourceBeforeBeingChanged);
                 bitmapOps.DisposeBitmapImage(bitmapImageSourceBeforeBeingChanged);
             }
@@ -3641,8 +3632,7 @@ savedOpacity = 100;
                         string filePath = openFileDialogVariable.FileName;
                         // The file is read through a file stream using the argument 400, and the
                         // element is not marked filtered.
-                        BitmapImage bitmapImageTmp = tools.GetBitmapImageFromDiskUsingFileStream(filePath, 400, true);
-                        image1.Source = bitmapImageTmp;
+                        image1.Source = tools.GetBitmapImageFromDiskUsingFileStream(filePath, 400, true);
                     }
                 }
             }
@@ -3713,7 +3703,6 @@ savedOpacity = 100;
                 {
                     if ((obj is ucDraggableForApps) && (((ucDraggableForApps)obj).IsCopyControl == false))
                     {
-                        ucDraggableForApps ucDraggableForAppsTmp = (ucDraggableForApps)obj;
                         countDraggable = countDraggable + 1;
                     }
                 }
